@@ -12,9 +12,9 @@ public static class Gra {
     }
 
     public static void Scena() {
-        new GameObject("Kamera", typeof(Camera));
-        gracz = new GameObject("Gracz", typeof(CharacterController), typeof(Gracz));
-        menu = new GameObject("Menu", typeof(Canvas), typeof(Button), typeof(MenuGry), typeof(MenuGlowne));
+        new GameObject(typeof(Camera));
+        gracz = new GameObject(typeof(CharacterController), typeof(Gracz));
+        menu = new GameObject(typeof(Canvas), typeof(Button), typeof(MenuGry), typeof(MenuGlowne));
         var menuGry = menu.GetComponent<MenuGry>();
         menuGry.canvasMenuGry = menu.GetComponent<Canvas>();
         menuGry.przyciskPowrot = menuGry.przyciskWyjscie = menu.GetComponent<Button>();
@@ -32,7 +32,6 @@ public static class Gra {
         }
         gracz.SendMessage("Update");
         menu.SendMessage("Update");
-        var t = gracz.transform;
-        return $"pozycja {t.position} obrot {t.rotation.eulerAngles.y} kamera {Camera.main.transform.localRotation.eulerAngles.x} menu {menu.GetComponent<Canvas>().enabled} czas {Time.timeScale} kursor {Cursor.visible} {Cursor.lockState} scena {SceneManager.scena}";
+        return $"pozycja {gracz.transform.position} obrot {gracz.transform.rotation.eulerAngles.y} kamera {Camera.main.transform.localRotation.eulerAngles.x} menu {menu.GetComponent<Canvas>().enabled} czas {Time.timeScale} kursor {Cursor.visible} {Cursor.lockState} scena {SceneManager.scena}";
     }
 }

@@ -5,12 +5,12 @@ namespace UnityEngine {
     public class RequireComponent : Attribute { public RequireComponent(Type typ) { } }
     public class Component { public GameObject gameObject; public Transform transform => gameObject.transform; public T GetComponent<T>() => gameObject.GetComponent<T>(); }
     public class MonoBehaviour : Component { public bool enabled = true; }
-    public class Canvas : MonoBehaviour { }
+    public class Canvas : MonoBehaviour;
     public class Camera : Component { public static Camera main; public Camera() => main = this; }
     public class GameObject {
         public Transform transform = new();
-        List<Component> komponenty = new();
-        public GameObject(string name, params Type[] components) {
+        List<Component> komponenty = [];
+        public GameObject(params Type[] components) {
             foreach (var typ in components) { var k = (Component)Activator.CreateInstance(typ); k.gameObject = this; komponenty.Add(k); }
         }
         public T GetComponent<T>() => komponenty.OfType<T>().FirstOrDefault();
@@ -59,6 +59,6 @@ namespace UnityEngine {
         public static bool GetKey(KeyCode key) => GetButton(key + "");
         public static bool GetKeyUp(KeyCode key) => GetKey(key);
     }
+    namespace UI { public class Button : MonoBehaviour; }
+    namespace SceneManagement { public static class SceneManager { public static string scena; public static void LoadScene(string sceneName) => scena = sceneName; } }
 }
-namespace UnityEngine.UI { public class Button : MonoBehaviour { } }
-namespace UnityEngine.SceneManagement { public static class SceneManager { public static string scena; public static void LoadScene(string sceneName) => scena = sceneName; } }

@@ -20,6 +20,8 @@ public class TestyGry {
     public void SkokTylkoZPodlogi() {
         Assert.StartsWith("pozycja (0.00, 0.70,", Klatki("", "Jump", "Jump"));
         Assert.StartsWith("pozycja (0.00, 0.00,", Klatki("", "", "", "", "", "", "", ""));
+        Gra.gracz.transform.position = new(0, 1, 0);
+        Assert.StartsWith("pozycja (0.00, 0.90,", Klatki(""));
     }
 
     [Fact]

@@ -35,6 +35,7 @@ public class Gracz : MonoBehaviour {
                 ruchNaprzod = Input.GetAxis("Vertical") * predkoscBiegania;
                 ruchBoczny = Input.GetAxis("Horizontal") * predkoscBiegania;
             }
+            pionowaPredkosc = 0;
         }
 
         // umozliwiamy skakanie
